@@ -46,10 +46,11 @@ namespace SpareParts.Droid
         }
 
         /// <summary>
-        /// The body is empty, so debug output is dropped and the delegate is never called.
+        /// Writes the debug output to the console, the device log on Android.
         /// </summary>
         public static void DebugOutput(Func<object> action)
         {
+            Console.WriteLine(action());
         }
     }
 }
